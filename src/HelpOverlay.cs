@@ -7,6 +7,7 @@ public class HelpOverlay : MonoBehaviour
 	public RectTransform button_help;
 	public RectTransform pictoTuto;
 	private float previousScreenWidth;
+	private float previousScreenHeight;
 	public float buttonHelpPercent = 0.2f;
 	public float buttonHelpAspectRatio = 1.030928f;
 	public float pictoTutoPercent = 0.33f;
@@ -20,8 +21,7 @@ public class HelpOverlay : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Only a width change triggers a resize, so a height-only change keeps the old sizes.
-        if (previousScreenWidth != Screen.width) {
+        if (previousScreenWidth != Screen.width || previousScreenHeight != Screen.height) {
             resizeGUI();
         }
     }
@@ -29,6 +29,7 @@ public class HelpOverlay : MonoBehaviour
     void resizeGUI() {
 
         previousScreenWidth = Screen.width;
+        previousScreenHeight = Screen.height;
         //Help button
         float buttonHelpMainSize = Mathf.Min(Screen.width * buttonHelpPercent, Screen.height * buttonHelpPercent); 
 		// The side is the smaller screen dimension times the percent, so the button fits in

@@ -13,9 +13,9 @@ public class HelpOverlayTests
 	}
 
 	[Fact]
-	public void FitsOnStartAndWidthChange ()
+	public void FitsOnStartAndScreenChange ()
 	{
-		Assert.Matches ("\nbutton 216x209.5 picto 356.4x356.4 .*\nbutton 216x209.5 picto 356.4x356.4 .*\n.*\nbutton 160x155.2 picto 264x264 ", Run ("1920x1080", "1920x600", "800x1080"));
+		Assert.Matches ("\nbutton 216x209.5 picto 356.4x356.4 .*\n.*\nbutton 120x116.4 picto 198x198 .*\n.*\nbutton 160x155.2 picto 264x264 ", Run ("1920x1080", "1920x600", "800x1080"));
 	}
 
 	[Fact]
